@@ -93,6 +93,18 @@ namespace foroshgah
 
         protected void Button3_Click(object sender, EventArgs e)
         {
+            DataClasses1DataContext db = new DataClasses1DataContext();
+            var found = from p in db.kharids
+                        where p.shomarefish == Convert.ToInt32(TextBox4.Text)
+                        select p;
+            if (found.Count() == 0)
+            {
+                labelpaygiri.Text = " خریدی با این شماره فیش ثبت نشده است ";
+            }
+            else
+            {
+                labelpaygiri.Text = " خرید شما با این شماره فیش ثبت شده است ";
+            }
         }
     }
 }
