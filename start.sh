@@ -12,14 +12,7 @@ export PGPASSWORD=foroshgah
 db="psql -h 127.0.0.1 -U foroshgah -v ON_ERROR_STOP=1"
 [ "$($db -tAc "SELECT to_regnamespace('dbo') IS NOT NULL")" = t ] || $db -f src/foroshgah/App_Data/schema.sql
 dotnet build src/foroshgah
-pkill -f fastcgi-mono-server4 || true
+while pkill -f "fastcgi-mono-server4.exe /applications=/:$root/" || pkill -f "nginx -p $root/"; do sleep 1; done
 nohup fastcgi-mono-server4 /applications=/:"$root"/src/foroshgah/ /socket=tcp:127.0.0.1:9000 > /tmp/foroshgah-fastcgi.log 2>&1 &
-nginx -p "$root"/ -c nginx.conf -s stop 2>/dev/null || true
-sleep 1
 nginx -p "$root"/ -c nginx.conf
-for i in $(seq 120); do
-    curl -sf -o /dev/null http://127.0.0.1:8080/WebForm1.aspx && exit 0
-    sleep 1
-done
-echo "WebForm1.aspx does not answer: see /tmp/foroshgah-fastcgi.log" >&2
-exit 1
+curl -sf --retry 120 --retry-delay 1 --retry-all-errors -o /dev/null http://127.0.0.1:8080/WebForm1.aspx

@@ -63,7 +63,6 @@ namespace SqlServer
         private SqlServerConnection connection;
         private SqlServerTransaction transaction;
 
-        // Square brackets become double quotes; SCOPE_IDENTITY() becomes the serial column's lastval().
         public override string CommandText
         {
             get { return inner.CommandText; }
