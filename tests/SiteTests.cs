@@ -8,7 +8,7 @@ public class SiteTests
 {
     static readonly HttpClient client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:8080/") };
 
-    // Opens the page and posts its hidden fields back with the given controls' values: the master page's on WebForm1.aspx, else the page's own.
+    // Posts the page back with the given controls' values: the master page's on WebForm1.aspx, else the page's own.
     static async Task<string> Post(string page, params string[] controls)
     {
         string html = await client.GetStringAsync(page);
@@ -50,24 +50,18 @@ public class SiteTests
     }
 
     [Fact]
-    public async Task LoginSendsTheAdminToVorodAndWelcomesAUser()
+    public async Task OnlyTheAdminReachesVorodAndASignedUpUserLogsIn()
     {
-        Assert.Contains("ctl00_ContentPlaceHolder1_GridView1", await Login("admin", "ADMIN_PASSWORD"));
+        Assert.DoesNotContain("CKEditorControl1", await new HttpClient().GetStringAsync(client.BaseAddress + "vorod.aspx"));
+        Assert.Contains("CKEditorControl1", await Login("admin", "ADMIN_PASSWORD"));
         string user = Unique();
-        Scalar($"INSERT INTO dbo.\"user\" (username, password) VALUES ('{user}', 'secret')");
-        Assert.Contains(" خوش آمدید " + user + " کاربر گرامی ", await Login(user, "secret"));
+        Assert.Contains("ثبت نام شما انجام شد", await Post("sabtenam.aspx", "TextBox2", user, "TextBox3", "pass1", "TextBox4", "pass1",
+            "TextBox5", "علی", "TextBox7", "ali@example.com", "buttonsave", ""));
+        Assert.NotEqual("pass1", Scalar($"SELECT password FROM dbo.\"user\" WHERE username = '{user}'"));
+        Assert.Contains(" خوش آمدید " + user + " کاربر گرامی ", await Login(user, "pass1"));
         string wrong = await Login(user, "wrong");
         Assert.DoesNotContain("ctl00_labelvorod", wrong);
         Assert.DoesNotContain("ctl00_lbluser", wrong);
-    }
-
-    [Fact]
-    public async Task SignedUpUserCanLogIn()
-    {
-        string user = Unique();
-        Assert.Contains("ثبت نام شما انجام شد", await Post("sabtenam.aspx", "TextBox2", user, "TextBox3", "pass1", "TextBox4", "pass1",
-            "TextBox5", "علی", "TextBox6", "رضایی", "TextBox7", "ali@example.com", "TextBox8", "021", "TextBox9", "0912", "buttonsave", ""));
-        Assert.Contains(" خوش آمدید " + user, await Login(user, "pass1"));
     }
 
     [Fact]
@@ -91,9 +85,11 @@ public class SiteTests
     }
 
     [Fact]
-    public async Task AdminGridListsAPurchase()
+    public async Task AdminGridListsAPurchaseAndANonNumberIsRefused()
     {
+        Assert.Contains("عدد لازم است", await Post("kharid.aspx", "TextBox3", "5", "TextBox4", "abc", "Button2", ""));
         int receipt = await Purchase();
+        await Login("admin", "ADMIN_PASSWORD");
         Assert.Contains($"<td>2</td><td>5</td><td>{receipt}</td><td>آبی</td>", Regex.Replace(await client.GetStringAsync("vorod.aspx"), "\\s", ""));
     }
 
@@ -102,16 +98,17 @@ public class SiteTests
     {
         int receipt = await Purchase();
         Assert.Contains("خرید شما با این شماره فیش ثبت شده است", await Post("WebForm1.aspx", "TextBox4", receipt.ToString(), "Button3", ""));
-        Assert.Contains("خریدی با این شماره فیش ثبت نشده است", await Post("WebForm1.aspx", "TextBox4", "1", "Button3", ""));
+        foreach (string unknown in new[] { "1", "abc" })
+            Assert.Contains("خریدی با این شماره فیش ثبت نشده است", await Post("WebForm1.aspx", "TextBox4", unknown, "Button3", ""));
     }
 
     [Fact]
     public async Task AdminLoadsAndSavesASiteText()
     {
-        string news = Text(1), changed = Unique();
-        Assert.Contains(WebUtility.HtmlEncode(news) + "</textarea>", await Post("vorod.aspx", "DropDownList1", "اخبار", "Button4", ""));
+        string changed = Unique();
+        await Login("admin", "ADMIN_PASSWORD");
+        Assert.Contains(WebUtility.HtmlEncode(Text(1)) + "</textarea>", await Post("vorod.aspx", "DropDownList1", "اخبار", "Button4", ""));
         await Post("vorod.aspx", "DropDownList1", "اخبار", "CKEditorControl1", changed, "Button5", "");
         Assert.Contains(changed, await client.GetStringAsync("kharid.aspx"));
-        await Post("vorod.aspx", "DropDownList1", "اخبار", "CKEditorControl1", news, "Button5", "");
     }
 }

@@ -1,4 +1,4 @@
-<%@ Page Title="فروشگاه" Language="C#" MasterPageFile="~/master.Master" AutoEventWireup="true" Inherits="foroshgah.WebForm1" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%@ Page Title="فروشگاه" Language="C#" MasterPageFile="~/master.Master" Inherits="foroshgah.WebForm1" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <p>به فروشگاه خوش آمدید.</p>
 </asp:Content>

@@ -1,5 +1,5 @@
-<%@ Page Title="تماس با ما" Language="C#" MasterPageFile="~/master.Master" AutoEventWireup="true" Inherits="foroshgah.contact" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%@ Page Title="تماس با ما" Language="C#" MasterPageFile="~/master.Master" Inherits="foroshgah.contact" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     نام <asp:TextBox ID="TextBox2" runat="server" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TextBox2" ErrorMessage="لازم است" /><br />
     نام خانوادگی <asp:TextBox ID="TextBox3" runat="server" /><br />
     موضوع <asp:TextBox ID="TextBox4" runat="server" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="TextBox4" ErrorMessage="لازم است" /><br />

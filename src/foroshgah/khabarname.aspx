@@ -1,5 +1,5 @@
-<%@ Page Title="خبرنامه" Language="C#" MasterPageFile="~/master.Master" AutoEventWireup="true" Inherits="foroshgah.khabarname" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%@ Page Title="خبرنامه" Language="C#" MasterPageFile="~/master.Master" Inherits="foroshgah.khabarname" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     کشور <asp:TextBox ID="TextBox2" runat="server" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TextBox2" ErrorMessage="لازم است" /><br />
     استان <asp:TextBox ID="TextBox3" runat="server" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="TextBox3" ErrorMessage="لازم است" /><br />
     نشانی <asp:TextBox ID="TextBox4" runat="server" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="TextBox4" ErrorMessage="لازم است" /><br />

@@ -34,6 +34,10 @@ namespace foroshgah
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            if (!IsValid)
+            {
+                return;
+            }
             DataClasses1DataContext db = new DataClasses1DataContext();
             kharid item = new kharid();
             item.codekala = DropDownList1.SelectedIndex;

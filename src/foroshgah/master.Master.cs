@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -67,15 +68,16 @@ namespace foroshgah
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            if (TextBox2.Text == "admin" && TextBox3.Text == "ADMIN_PASSWORD")
+            if (TextBox2.Text == "admin" && TextBox3.Text == ConfigurationManager.AppSettings["adminpassword"])
             {
+                Session["admin"] = true;
                 Response.Redirect("vorod.aspx");
             }
             else
             {
                 DataClasses1DataContext db = new DataClasses1DataContext();
-                var found = from p in db.users
-                            where p.username == TextBox2.Text && p.password == TextBox3.Text
+                var found = from p in db.users.Where(u => u.username == TextBox2.Text).AsEnumerable()
+                            where p.password == sabtenam.HashPassword(TextBox3.Text, Convert.FromBase64String(p.password.Substring(0, 24)))
                             select p;
                 if (found.Count() == 0)
                 {
@@ -94,10 +96,12 @@ namespace foroshgah
         protected void Button3_Click(object sender, EventArgs e)
         {
             DataClasses1DataContext db = new DataClasses1DataContext();
+            int shomarefish;
+            bool valid = int.TryParse(TextBox4.Text, out shomarefish);
             var found = from p in db.kharids
-                        where p.shomarefish == Convert.ToInt32(TextBox4.Text)
+                        where p.shomarefish == shomarefish
                         select p;
-            if (found.Count() == 0)
+            if (!valid || found.Count() == 0)
             {
                 labelpaygiri.Text = " خریدی با این شماره فیش ثبت نشده است ";
             }

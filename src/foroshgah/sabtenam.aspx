@@ -1,5 +1,5 @@
-<%@ Page Title="ثبت نام" Language="C#" MasterPageFile="~/master.Master" AutoEventWireup="true" Inherits="foroshgah.sabtenam" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<%@ Page Title="ثبت نام" Language="C#" MasterPageFile="~/master.Master" Inherits="foroshgah.sabtenam" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     نام کاربری <asp:TextBox ID="TextBox2" runat="server" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TextBox2" ErrorMessage="لازم است" /><br />
     رمز عبور <asp:TextBox ID="TextBox3" runat="server" TextMode="Password" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="TextBox3" ErrorMessage="لازم است" /><br />
     تکرار رمز <asp:TextBox ID="TextBox4" runat="server" TextMode="Password" /> <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="TextBox4" ControlToCompare="TextBox3" ErrorMessage="تکرار رمز یکسان نیست" /> <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="TextBox4" ErrorMessage="لازم است" /><br />

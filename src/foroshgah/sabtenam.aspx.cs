@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography;
 using System.Web.UI.WebControls;
 
 namespace foroshgah
@@ -32,7 +33,7 @@ namespace foroshgah
             DataClasses1DataContext db = new DataClasses1DataContext();
             user item = new user();
             item.username = TextBox2.Text;
-            item.password = TextBox3.Text;
+            item.password = HashPassword(TextBox3.Text, Guid.NewGuid().ToByteArray());
             item.name = TextBox5.Text;
             item.famil = TextBox6.Text;
             item.email = TextBox7.Text;
@@ -49,6 +50,12 @@ namespace foroshgah
             TextBox7.Text = "";
             TextBox8.Text = "";
             TextBox9.Text = "";
+        }
+
+        // The salt and the password's PBKDF2 hash, each in base64.
+        public static string HashPassword(string password, byte[] salt)
+        {
+            return Convert.ToBase64String(salt) + Convert.ToBase64String(new Rfc2898DeriveBytes(password, salt, 10000).GetBytes(16));
         }
     }
 }

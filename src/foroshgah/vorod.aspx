@@ -1,6 +1,6 @@
-<%@ Page Title="مدیریت" Language="C#" MasterPageFile="~/master.Master" AutoEventWireup="true" Inherits="foroshgah.vorod" %>
+<%@ Page Title="مدیریت" Language="C#" MasterPageFile="~/master.Master" Inherits="foroshgah.vorod" %>
 <%@ Register Assembly="CKEditor.NET" Namespace="CKEditor.NET" TagPrefix="CKEditor" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:DropDownList ID="DropDownList1" runat="server" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged">
         <asp:ListItem>اطلاعیه</asp:ListItem>
         <asp:ListItem>اخبار</asp:ListItem>
@@ -10,7 +10,6 @@
     <asp:Button ID="Button4" runat="server" Text="نمایش" OnClick="Button4_Click" /><br />
     <CKEditor:CKEditorControl ID="CKEditorControl1" runat="server" /><br />
     <asp:Button ID="Button5" runat="server" Text="ذخیره" OnClick="Button5_Click" />
-    <h3>خریدها</h3>
     <asp:GridView ID="GridView1" runat="server" DataSourceID="LinqDataSource1" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="codekala" HeaderText="کد کالا" />

@@ -1,5 +1,4 @@
-// Stand-in for SQL Server: a provider factory whose connection, command and transaction wrap Npgsql's,
-// so that LINQ to SQL runs on PostgreSQL. It rewrites the T-SQL that LINQ to SQL sends for this site.
+// Stand-in for SQL Server: LINQ to SQL's T-SQL, rewritten, on Npgsql's connection, command and transaction.
 using System.Data;
 using System.Data.Common;
 using Npgsql;
