@@ -105,10 +105,13 @@ public class SiteTests
     [Fact]
     public async Task AdminLoadsAndSavesASiteText()
     {
-        string changed = Unique();
+        string changed = Unique(), news = Text(1);
         await Login("admin", "ADMIN_PASSWORD");
-        Assert.Contains(WebUtility.HtmlEncode(Text(1)) + "</textarea>", await Post("vorod.aspx", "DropDownList1", "اخبار", "Button4", ""));
-        await Post("vorod.aspx", "DropDownList1", "اخبار", "CKEditorControl1", changed, "Button5", "");
-        Assert.Contains(changed, await client.GetStringAsync("kharid.aspx"));
+        Assert.Contains(WebUtility.HtmlEncode(news) + "</textarea>", await Post("vorod.aspx", "DropDownList1", "اخبار", "Button4", ""));
+        foreach (string text in new[] { changed, news })
+        {
+            await Post("vorod.aspx", "DropDownList1", "اخبار", "CKEditorControl1", text, "Button5", "");
+            Assert.Contains(text, await client.GetStringAsync("kharid.aspx"));
+        }
     }
 }
