@@ -105,7 +105,7 @@ public class SiteTests
     [Fact]
     public async Task AdminLoadsAndSavesASiteText()
     {
-        string changed = Unique(), news = Text(1);
+        string news = Text(1), changed = Unique();
         await Login("admin", "ADMIN_PASSWORD");
         Assert.Contains(WebUtility.HtmlEncode(news) + "</textarea>", await Post("vorod.aspx", "DropDownList1", "اخبار", "Button4", ""));
         foreach (string text in new[] { changed, news })
